@@ -54,8 +54,8 @@ namespace GalvoMex
             // on the working directory.
             for (int i = 0; i < m_strIconPath_Up.Length; i++)
             {
-                m_strIconPath_Up[i] = System.Windows.Forms.Application.StartupPath + m_strIconPath_Up[i];
-                m_strIconPath_Down[i] = System.Windows.Forms.Application.StartupPath + m_strIconPath_Down[i];
+                m_strIconPath_Up[i] = System.Windows.Forms.Application.StartupPath + m_strIconPath_Up[i].Replace('\\', Path.DirectorySeparatorChar);
+                m_strIconPath_Down[i] = System.Windows.Forms.Application.StartupPath + m_strIconPath_Down[i].Replace('\\', Path.DirectorySeparatorChar);
             }
 
             m_cregeditry.GetAppsInfoList(ref m_vRegistryInfoList);
@@ -438,7 +438,7 @@ namespace GalvoMex
                 m_iCurSelItemNo = -1;
             }
 
-            m_newAppForm = new AddAppForm();
+            m_newAppForm = new ModifyAppForm();
             // The edit dialog shares this form's registry object.
             m_newAppForm.RegistryObj = m_cregeditry;
 
@@ -1570,7 +1570,7 @@ namespace GalvoMex
         #region æ¹å¤æ¤ç¥ç¨æ§
 
         private UserActivityHook m_userActivityHook;
-        private AddAppForm m_newAppForm;
+        private ModifyAppForm m_newAppForm;
 
         #endregion
 

@@ -42,6 +42,12 @@ namespace GalvoMex
             set { m_registryObj = value; }
         }
         private Cregeditry m_registryObj;
+        public bool IsModifyState
+        {
+            get { return m_bIsModifyState; }
+            set { m_bIsModifyState = value; }
+        }
+        private bool m_bIsModifyState;
         public static string g_UserAppId = "UserDefine";
 
         public ModifyAppForm()
@@ -51,7 +57,7 @@ namespace GalvoMex
             // exactly once.
             for (int i = 0; i < m_strIconPath.Length; i++)
             {
-                m_strIconPath[i] = Application.StartupPath + m_strIconPath[i];
+                m_strIconPath[i] = Application.StartupPath + m_strIconPath[i].Replace('\\', System.IO.Path.DirectorySeparatorChar);
             }
            
         }
