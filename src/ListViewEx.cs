@@ -29,11 +29,7 @@ namespace GalvoMex
 
         private int m_iLineBefore = -1;
         private int m_iLineAfter = -1;
-        /// <summary>
-        /// BeginUpdate calls not yet ended; the rows have no bounds to place controls by until
-        /// the last EndUpdate.
-        /// </summary>
-        private int m_iUpdateCount = 0;
+        private bool m_bMono;
 
         public int LineBefore
         {
@@ -54,7 +50,8 @@ namespace GalvoMex
             // control paints, and the embedded controls follow the scroll bars. Windows has no
             // such fields; there WndProc does both when the list paints.
             Control rows = MonoListViewPart("item_control");
-            if (rows != null)
+            m_bMono = rows != null;
+            if (m_bMono)
             {
                 rows.Paint += delegate(object sender, PaintEventArgs e) { DrawInsertionLine(e.Graphics, rows.Location); };
             }
@@ -96,30 +93,26 @@ namespace GalvoMex
             }
         }
 
+        /// <summary>
+        /// Mono numbers the rows (ListViewItem.Index) only when it lays them out, which
+        /// BeginUpdate holds off, and MainForm reads those numbers while it moves rows between
+        /// BeginUpdate and EndUpdate; so under Mono the list is not held.
+        /// </summary>
         public new void BeginUpdate()
         {
-            m_iUpdateCount++;
-            base.BeginUpdate();
+            if (!m_bMono)
+            {
+                base.BeginUpdate();
+            }
         }
 
-        /// <summary>
-        /// Places the controls by the rows' new bounds. Mono also raises ItemSelectionChanged for
-        /// a selected row moved inside BeginUpdate before it renumbers the rows, so the handler
-        /// sees the row's old index; once they are renumbered, the selection is raised again with
-        /// the new one.
-        /// </summary>
         public new void EndUpdate()
         {
-            if (m_iUpdateCount > 0)
+            if (!m_bMono)
             {
-                m_iUpdateCount--;
+                base.EndUpdate();
             }
-            base.EndUpdate();
             PlaceControls();
-            foreach (ListViewItem item in SelectedItems)
-            {
-                OnItemSelectionChanged(new ListViewItemSelectionChangedEventArgs(item, item.Index, true));
-            }
         }
 
         /// <summary>
@@ -135,10 +128,6 @@ namespace GalvoMex
         /// </summary>
         private void PlaceControls()
         {
-            if (m_iUpdateCount > 0)
-            {
-                return;
-            }
             foreach (EmbeddedControl embedded in _embeddedControls)
             {
                 if (embedded.Item.ListView != this)
