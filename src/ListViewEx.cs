@@ -30,6 +30,10 @@ namespace GalvoMex
         private int m_iLineBefore = -1;
         private int m_iLineAfter = -1;
         private bool m_bMono;
+        /// <summary>
+        /// Mono's control that draws the rows; null on Windows.
+        /// </summary>
+        private Control m_rows;
 
         public int LineBefore
         {
@@ -49,11 +53,11 @@ namespace GalvoMex
             // own, none of which raises anything on the ListView: the line is drawn when that
             // control paints, and the embedded controls follow the scroll bars. Windows has no
             // such fields; there WndProc does both when the list paints.
-            Control rows = MonoListViewPart("item_control");
-            m_bMono = rows != null;
+            m_rows = MonoListViewPart("item_control");
+            m_bMono = m_rows != null;
             if (m_bMono)
             {
-                rows.Paint += delegate(object sender, PaintEventArgs e) { DrawInsertionLine(e.Graphics, rows.Location); };
+                m_rows.Paint += delegate(object sender, PaintEventArgs e) { DrawInsertionLine(e.Graphics, m_rows.Location); };
             }
             foreach (string strName in new string[] { "v_scroll", "h_scroll" })
             {
@@ -141,7 +145,14 @@ namespace GalvoMex
                     x += Columns[i].Width;
                 }
                 Size size = embedded.Control.Size;
-                embedded.Control.Location = new Point(x + (Columns[embedded.Column].Width - size.Width) / 2, rc.Top + (rc.Height - size.Height) / 2);
+                Point location = new Point(x + (Columns[embedded.Column].Width - size.Width) / 2, rc.Top + (rc.Height - size.Height) / 2);
+                // A cell out of view puts its control above the list, where it is not seen (a
+                // control hidden and shown again would stay under Mono's rows).
+                if (!(m_bMono ? m_rows.Bounds : ClientRectangle).Contains(new Rectangle(location, size)))
+                {
+                    location.Y = -size.Height;
+                }
+                embedded.Control.Location = location;
             }
         }
 

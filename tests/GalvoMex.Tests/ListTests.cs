@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 using Xunit;
@@ -79,6 +80,30 @@ namespace GalvoMex.Tests
             Assert.Equal("Internet", RowNames(form)[5]);
             AssertRowsMatchEntries(form);
             AssertEndArrows(form);
+        }
+
+        [Fact]
+        public void ControlsFollowTheirRowsWhenTheListScrolls()
+        {
+            StructAppInfo[] apps = new StructAppInfo[10];
+            for (int i = 0; i < apps.Length; i++)
+            {
+                apps[i] = App("App " + i, i + 1);
+            }
+            Store(apps);
+            MainForm form = OpenMainForm();
+
+            // Mono's own scroll bar, moved part of a row down.
+            ScrollBar bar = (ScrollBar)typeof(ListView).GetField("v_scroll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(List(form));
+            bar.Value = Row(form, 1).Top + 4;
+            Application.DoEvents();
+
+            Assert.True(Row(form, 6).Contains(Cell(form, 6, 2).Bounds));
+            foreach (EmbeddedControl embedded in List(form)._embeddedControls)
+            {
+                // Wholly in view, or put above the list.
+                Assert.True(embedded.Control.Top >= 0 || embedded.Control.Bottom <= 0);
+            }
         }
 
         [Fact]
