@@ -29,7 +29,6 @@ namespace GalvoMex
 
         private int m_iLineBefore = -1;
         private int m_iLineAfter = -1;
-        private bool m_bMono;
         /// <summary>
         /// Mono's control that draws the rows; null on Windows.
         /// </summary>
@@ -54,8 +53,7 @@ namespace GalvoMex
             // control paints, and the embedded controls follow the scroll bars. Windows has no
             // such fields; there WndProc does both when the list paints.
             m_rows = MonoListViewPart("item_control");
-            m_bMono = m_rows != null;
-            if (m_bMono)
+            if (m_rows != null)
             {
                 m_rows.Paint += delegate(object sender, PaintEventArgs e) { DrawInsertionLine(e.Graphics, m_rows.Location); };
             }
@@ -104,7 +102,7 @@ namespace GalvoMex
         /// </summary>
         public new void BeginUpdate()
         {
-            if (!m_bMono)
+            if (m_rows == null)
             {
                 base.BeginUpdate();
             }
@@ -112,19 +110,11 @@ namespace GalvoMex
 
         public new void EndUpdate()
         {
-            if (!m_bMono)
+            if (m_rows == null)
             {
                 base.EndUpdate();
             }
             PlaceControls();
-        }
-
-        /// <summary>
-        /// Repaints the rows too, so that the insertion line is redrawn.
-        /// </summary>
-        public new void Invalidate()
-        {
-            base.Invalidate(true);
         }
 
         /// <summary>
@@ -148,7 +138,7 @@ namespace GalvoMex
                 Point location = new Point(x + (Columns[embedded.Column].Width - size.Width) / 2, rc.Top + (rc.Height - size.Height) / 2);
                 // A cell out of view puts its control above the list, where it is not seen (a
                 // control hidden and shown again would stay under Mono's rows).
-                if (!(m_bMono ? m_rows.Bounds : ClientRectangle).Contains(new Rectangle(location, size)))
+                if (!(m_rows != null ? m_rows.Bounds : ClientRectangle).Contains(new Rectangle(location, size)))
                 {
                     location.Y = -size.Height;
                 }
