@@ -40,6 +40,25 @@ namespace GalvoMex.Tests
         }
 
         [Fact]
+        public void UnreadableDefaultsWarnAndLeaveTheListEmpty()
+        {
+            string defaults = Path.Combine(Application.StartupPath, "DefaultApps.xml");
+            File.Move(defaults, defaults + ".away");
+            try
+            {
+                List<string> shown = AnswerMessageBox(DialogResult.OK);
+                MainForm form = OpenMainForm();
+
+                Assert.Single(shown);
+                Assert.Empty(RowNames(form));
+            }
+            finally
+            {
+                File.Move(defaults + ".away", defaults);
+            }
+        }
+
+        [Fact]
         public void SaveStoresTheShownOrder()
         {
             MainForm form = OpenMainForm();
