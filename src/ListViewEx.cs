@@ -118,6 +118,20 @@ namespace GalvoMex
         }
 
         /// <summary>
+        /// Mono hands a press on a disabled embedded control (an end arrow) to the list in that
+        /// control's own coordinates, so under Mono the list takes the press where the pointer is.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (m_rows != null)
+            {
+                Point p = PointToClient(MousePosition);
+                e = new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+            }
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
         /// Centres each embedded control in its cell of the row its item is now in.
         /// </summary>
         private void PlaceControls()

@@ -83,6 +83,25 @@ namespace GalvoMex.Tests
         }
 
         [Fact]
+        public void ClickOnTheDisabledLastDownArrowMovesNothing()
+        {
+            MainForm form = OpenMainForm();
+            ListViewEx list = List(form);
+            Control arrow = Cell(form, 5, 4);
+            Point centre = new Point(arrow.Width / 2, arrow.Height / 2);
+            Cursor.Position = arrow.PointToScreen(centre);
+
+            // As Mono hands it on: the press in the arrow's own coordinates, the release in the list's.
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            Action<int, Point> send = (msg, at) => wndProc.Invoke(list, new object[] { Message.Create(list.Handle, msg, IntPtr.Zero, (IntPtr)(at.Y << 16 | at.X)) });
+            send(0x0201, centre);
+            send(0x0202, list.PointToClient(Cursor.Position));
+
+            Assert.Equal(DefaultNames, RowNames(form));
+            AssertRowsMatchEntries(form);
+        }
+
+        [Fact]
         public void ControlsFollowTheirRowsWhenTheListScrolls()
         {
             StructAppInfo[] apps = new StructAppInfo[10];
