@@ -94,8 +94,8 @@ namespace GalvoMex
                 m_stAppInfo.iIconFlag = 1;
                 m_stAppInfo.iIconNo = 0;
                 // The picture box image is cloned, so the stored icon is a separate bitmap from
-                // the one the picture box holds.
-                m_stAppInfo.smallIcon = (Bitmap)pbIconSelected.Image.Clone();
+                // the one the picture box holds; an entry whose program is gone has none.
+                m_stAppInfo.smallIcon = (Bitmap)pbIconSelected.Image?.Clone();
             }
             else
             {

@@ -103,6 +103,24 @@ namespace GalvoMex.Tests
             Assert.Same(Entries(next)[0].smallIcon, ((PictureBox)Cell(next, 0, 0)).Image);
         }
 
+        [Fact]
+        public void EditOkOnAnEntryWhoseProgramIsGoneKeepsItWithoutIcon()
+        {
+            Store(App("Gone", 1, ExistingFile + ".gone", 1));
+            MainForm form = OpenMainForm();
+
+            EditRow(form, 0, dialog =>
+            {
+                Get<TextBox>(dialog, "tbDisplayName").Text = "Renamed";
+                Click(dialog, "btnOk");
+            });
+
+            Assert.Equal("Renamed", RowNames(form)[0]);
+            Assert.NotNull(((PictureBox)Cell(form, 0, 0)).Image);
+            Assert.Equal(1, Entries(form)[0].iIconFlag);
+            Assert.Null(Entries(form)[0].smallIcon);
+        }
+
         [Theory]
         [InlineData("btnOk", 5)]
         [InlineData("btnCancel", 4)]
