@@ -1401,6 +1401,9 @@ namespace GalvoMex
                 }
                 else
                 {
+                    // Cleared before the row is selected, so ItemSelectionChanged and the other
+                    // handlers work on the defaults.
+                    m_bAppListIsNull = false;
                     m_iCurSelItemNo = 0;
                     m_lviSelectListViewItem = ListView_Main.Items[0];
                     ListView_Main.Items[0].Selected = true;

@@ -51,10 +51,22 @@ namespace GalvoMex.Tests
 
                 Assert.Single(shown);
                 Assert.Empty(RowNames(form));
+
+                // Once the defaults can be read again, Reset brings them and they can be moved and saved.
+                File.Move(defaults + ".away", defaults);
+                AnswerMessageBox(DialogResult.OK);
+                Click(form, "btnReset");
+                ((Button)Cell(form, 0, 4)).PerformClick();
+                Click(form, "btnSave");
+
+                Assert.Equal(new[] { "Online Video", "Recorded Programs" }, EntryNames(Stored()).GetRange(0, 2));
             }
             finally
             {
-                File.Move(defaults + ".away", defaults);
+                if (File.Exists(defaults + ".away"))
+                {
+                    File.Move(defaults + ".away", defaults);
+                }
             }
         }
 
