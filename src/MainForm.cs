@@ -1313,6 +1313,12 @@ namespace GalvoMex
                 return;
             }
 
+            // The hook reports moves as well, so the row is dropped only once no button is held.
+            if (Control.MouseButtons != MouseButtons.None)
+            {
+                return;
+            }
+
             // A release outside the list arrives only through the global hook, so the drop uses
             // the last Y that ListView_Main_MouseMove recorded in list coordinates.
             // HandleListViewMouseUP clears _itemDnD, so a release seen by both this handler and

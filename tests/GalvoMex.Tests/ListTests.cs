@@ -166,6 +166,21 @@ namespace GalvoMex.Tests
 
             Call(form, "ListView_Main_MouseDown", list, At(Row(form, 0).Top + 5));
             Call(form, "ListView_Main_MouseMove", list, At(Row(form, 3).Bottom - 2));
+
+            // The hook reports moves too: one with the button still held (Mono's own button state) drops nothing.
+            FieldInfo buttons = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MouseState", BindingFlags.NonPublic | BindingFlags.Static);
+            Message move = Message.Create(IntPtr.Zero, 0x0200, (IntPtr)1, IntPtr.Zero);
+            buttons.SetValue(null, MouseButtons.Left);
+            try
+            {
+                Get<UserActivityHook>(form, "m_userActivityHook").PreFilterMessage(ref move);
+            }
+            finally
+            {
+                buttons.SetValue(null, MouseButtons.None);
+            }
+            Assert.Equal(DefaultNames, RowNames(form));
+
             Message release = Message.Create(IntPtr.Zero, 0x0202, IntPtr.Zero, IntPtr.Zero);
             Get<UserActivityHook>(form, "m_userActivityHook").PreFilterMessage(ref release);
 
