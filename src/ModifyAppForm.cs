@@ -120,6 +120,7 @@ namespace GalvoMex
             m_changeIconForm.OldSelIconNo = m_iCurSelIconNo;
             m_changeIconForm.ShowDialog();
             m_iCurSelIconNo = m_changeIconForm.CurSelIconNo;
+            Image oldImage = pbIconSelected.Image;
             if (m_iCurSelIconNo == 0)
             {
                 // The icon is re-extracted from the program at 46 by 46, which matches the picture
@@ -129,6 +130,11 @@ namespace GalvoMex
             else
             {
                 pbIconSelected.Image = Image.FromFile(m_strIconPath[m_iCurSelIconNo]);
+            }
+            // The replaced image is disposed, but not the entry's own icon, which its row shows too.
+            if (oldImage != m_stAppInfo.smallIcon)
+            {
+                oldImage?.Dispose();
             }
         }
 
