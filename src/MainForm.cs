@@ -603,27 +603,40 @@ namespace GalvoMex
         }
 
         /* ããã¿ã³ã®ãã¼ãå¦ç */
+        // Each of these handlers disposes the image it replaces.
         private void b1_MouseEnter(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Up[2]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Up[2]);
+            }
         }
 
         /* ããã¿ã³ã®ãã¼ãå¦ç */
         private void b1_MouseLeave(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Up[1]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Up[1]);
+            }
         }
 
         /* ããã¿ã³ã®ã¯ãªãã¯å¦ç */
         private void b1_MouseDown(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Up[3]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Up[3]);
+            }
         }
 
         /* ããã¿ã³ã®ã¯ãªãã¯å¦ç */
         private void b1_MouseUp(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Up[2]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Up[2]);
+            }
         }
 
         /// <summary>
@@ -632,22 +645,34 @@ namespace GalvoMex
         /// </summary>
         private void b2_MouseEnter(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Down[2]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Down[2]);
+            }
         }
 
         private void b2_MouseLeave(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Down[1]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Down[1]);
+            }
         }
 
         private void b2_MouseDown(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Down[3]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Down[3]);
+            }
         }
 
         private void b2_MouseUp(object sender, System.EventArgs e)
         {
-            (sender as Button).Image = Image.FromFile(m_strIconPath_Down[2]);
+            using ((sender as Button).Image)
+            {
+                (sender as Button).Image = Image.FromFile(m_strIconPath_Down[2]);
+            }
         }
 
        
