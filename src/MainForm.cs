@@ -99,6 +99,11 @@ namespace GalvoMex
             {
                 components.Dispose();
             }
+            // The global hook outlives the form, so the handler that Load added is removed.
+            if (disposing && m_userActivityHook != null)
+            {
+                m_userActivityHook.OnMouseActivity -= new MouseEventHandler(MainMouseUp);
+            }
             base.Dispose(disposing);
         }
 
