@@ -535,7 +535,7 @@ namespace GalvoMex
             {
                 EmbeddedControl embedded = (EmbeddedControl)this.ListView_Main._embeddedControls[i];
 
-                if ((Control)embedded.Control == (Control)sender)
+                if (embedded.Control == sender)
                 {
                     lvi = embedded.Item;
                 }
@@ -549,7 +549,7 @@ namespace GalvoMex
         {
             this.ReSetColor();
             m_newAppForm.IsModifyState = true;
-            int index = ButtonClickedIndex((Control)sender);
+            int index = ButtonClickedIndex(sender);
 
             // StructAppInfo is a reference type, so the dialog receives the same object the list
             // holds. The object is written back after the dialog closes.
@@ -570,7 +570,7 @@ namespace GalvoMex
                 // Column 0 holds the icon PictureBox added by InitListView.
                 if (embedded.Column == 0 && embedded.Item.Index == index)
                 {
-                    picIcon = (PictureBox)(Control)embedded.Control;
+                    picIcon = (PictureBox)embedded.Control;
                     break;
                 }
             }
@@ -692,7 +692,7 @@ namespace GalvoMex
             {
                 EmbeddedControl embedded = (EmbeddedControl)this.ListView_Main._embeddedControls[i];
 
-                if ((Control)embedded.Control == (Control)sender)
+                if (embedded.Control == sender)
                 {
                     lvi = embedded.Item;
 
@@ -797,7 +797,7 @@ namespace GalvoMex
             {
                 EmbeddedControl embedded = (EmbeddedControl)this.ListView_Main._embeddedControls[i];
 
-                if ((Control)embedded.Control == (Control)sender)
+                if (embedded.Control == sender)
                 {
                     lvi = embedded.Item;
 

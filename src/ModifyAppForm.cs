@@ -77,8 +77,8 @@ namespace GalvoMex
             }
             else
             {
-                pbIconSelected.Image = Image.FromFile(m_strIconPath[(int)m_stAppInfo.iIconNo]);
-                m_iCurSelIconNo = (int)m_stAppInfo.iIconNo;
+                pbIconSelected.Image = Image.FromFile(m_strIconPath[m_stAppInfo.iIconNo]);
+                m_iCurSelIconNo = m_stAppInfo.iIconNo;
             }
         }
 
