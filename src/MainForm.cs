@@ -80,10 +80,8 @@ namespace GalvoMex
             }
 
             
-            bool bCheck = false;
             // When CheckHcuSkey returns false, the struct is filled by resetApp instead of GetApp.
-            bCheck = m_SkeyRegistry.CheckHcuSkey();
-            if (bCheck)
+            if (m_SkeyRegistry.CheckHcuSkey())
             {
                 m_SkeyRegistry.GetApp(ref m_strSKeyStruct);
             }
@@ -417,10 +415,7 @@ namespace GalvoMex
         {
             // The selected-row highlight colour comes from ExtractIcon.dll, so that library must
             // load when the form loads.
-            Byte r = GetSysRed();
-            Byte g = GetSysGreen();
-            Byte b = GetSysBlue();
-            m_listViewBackColor = Color.FromArgb(r, g, b);
+            m_listViewBackColor = Color.FromArgb(GetSysRed(), GetSysGreen(), GetSysBlue());
 
             // Header columns must exist before InitListView embeds controls into them.
             this.ListView_Main.BeginUpdate();
@@ -686,8 +681,6 @@ namespace GalvoMex
         {
             ListViewItem lvi = m_lviSelectListViewItem;
 
-            Button button = null;
-
             for (int i = 0; i < this.ListView_Main._embeddedControls.Count; i++)
             {
                 EmbeddedControl embedded = (EmbeddedControl)this.ListView_Main._embeddedControls[i];
@@ -719,8 +712,7 @@ namespace GalvoMex
                                 if (other.Column == 3 && !other.Control.Enabled)
                                 {
                                     other.Control.Enabled = true;
-                                    button = (other.Control as Button);
-                                    button.Image = Image.FromFile(m_strIconPath_Up[1]);
+                                    (other.Control as Button).Image = Image.FromFile(m_strIconPath_Up[1]);
                                     break;
                                 }
                             }
@@ -737,16 +729,14 @@ namespace GalvoMex
                                 if (other.Item.Index == embedded.Item.Index - 1 && other.Column == 4)
                                 {
                                     other.Control.Enabled = false;
-                                    button = (other.Control as Button);
-                                    button.Image = Image.FromFile(m_strIconPath_Down[0]);
+                                    (other.Control as Button).Image = Image.FromFile(m_strIconPath_Down[0]);
                                 }
 
                                 if (other.Row == embedded.Row && other.Column == 4)
                                 {
                                     other.Control.Visible = true;
                                     other.Control.Enabled = true;
-                                    button = (other.Control as Button);
-                                    button.Image = Image.FromFile(m_strIconPath_Down[1]);
+                                    (other.Control as Button).Image = Image.FromFile(m_strIconPath_Down[1]);
                                 }
                             }
                         }
@@ -791,7 +781,6 @@ namespace GalvoMex
         private void btnDown_Click(object sender, System.EventArgs e)
         {
             ListViewItem lvi = m_lviSelectListViewItem;
-            Button button = null;
 
             for (int i = 0; i < this.ListView_Main._embeddedControls.Count; i++)
             {
@@ -818,16 +807,14 @@ namespace GalvoMex
                                 if (other.Item.Index == embedded.Item.Index + 1 && other.Column == 3)
                                 {
                                     other.Control.Enabled = false;
-                                    button = (other.Control as Button);
-                                    button.Image = Image.FromFile(m_strIconPath_Up[0]);
+                                    (other.Control as Button).Image = Image.FromFile(m_strIconPath_Up[0]);
                                 }
 
                                 if (other.Row == embedded.Row && other.Column == 3)
                                 {
                                     other.Control.Visible = true;
                                     other.Control.Enabled = true;
-                                    button = (other.Control as Button);
-                                    button.Image = Image.FromFile(m_strIconPath_Up[1]);
+                                    (other.Control as Button).Image = Image.FromFile(m_strIconPath_Up[1]);
                                 }
                             }
                         }
@@ -842,16 +829,14 @@ namespace GalvoMex
                                 {
                                     other.Control.Visible = true;
                                     other.Control.Enabled = true;
-                                    button = (other.Control as Button);
-                                    button.Image = Image.FromFile(m_strIconPath_Down[1]);
+                                    (other.Control as Button).Image = Image.FromFile(m_strIconPath_Down[1]);
                                 }
 
                                 if (other.Row == embedded.Row && other.Column == 4)
                                 {
                                     //Disable button
                                     other.Control.Enabled = false;
-                                    button = (other.Control as Button);
-                                    button.Image = Image.FromFile(m_strIconPath_Down[0]);
+                                    (other.Control as Button).Image = Image.FromFile(m_strIconPath_Down[0]);
                                 }
 
                             }
@@ -963,7 +948,6 @@ namespace GalvoMex
             {
                 return;
             }
-        	ListView lv = (ListView)sender; 
             
             // m_iItemChangeSendNo counts capture changes since the last reset. On a first change
             // with one row selected, focus and colour are reapplied and m_bClickBlankFlag is set.
@@ -1379,8 +1363,6 @@ namespace GalvoMex
             }
             this.ReSetColor();
 
-            bool bReturn = false;
-
             // Show order is 1-based and follows list position: three entries get 1, 2 and 3.
             for (int i = 1; i <= m_vRegistryInfoList.Count; i++)
             {
@@ -1388,9 +1370,7 @@ namespace GalvoMex
             }
 
             // The sound state is written only when the application list was saved.
-            bReturn = m_cregeditry.SaveApp(m_vRegistryInfoList);
-           
-            if (bReturn)
+            if (m_cregeditry.SaveApp(m_vRegistryInfoList))
             {
                 m_cregeditry.setVolState(m_bVolSet);
             }
@@ -1466,8 +1446,7 @@ namespace GalvoMex
         {
             string strProgramDir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
 
-            string tempStr = strProgramDir;
-            string[] strProgramDirArray = tempStr.Split(':');
+            string[] strProgramDirArray = strProgramDir.Split(':');
             string systemDrive = strProgramDirArray[0];
             systemDrive += ":\\";
 
@@ -1523,16 +1502,12 @@ namespace GalvoMex
             }
             this.ReSetColor();
 
-            bool bReturn = false;
-
             for (int i = 1; i <= m_vRegistryInfoList.Count; i++)
             {
                 m_vRegistryInfoList[i - 1].iAppShowOrder = i;
             }
 
-            bReturn = m_cregeditry.SaveApp(m_vRegistryInfoList);
-
-            if (bReturn)
+            if (m_cregeditry.SaveApp(m_vRegistryInfoList))
             {
                 m_cregeditry.setVolState(m_bVolSet);
             }

@@ -46,7 +46,6 @@ namespace GalvoMex.LocalizationClass
 
         private System.Globalization.CultureInfo InitCulture()
         {
-            System.Globalization.CultureInfo culInfo = null;
             System.Globalization.CultureInfo currentCulture = System.Globalization.CultureInfo.CurrentCulture;
 
             //Region
@@ -55,9 +54,7 @@ namespace GalvoMex.LocalizationClass
             m_lf = this.GetLanguageFlag(currentCulture.Parent.LCID);
             // Each Lang_Flag value is used directly as an LCID, so every member must be a valid
             // culture id.
-            culInfo = new System.Globalization.CultureInfo((int)m_lf);
-
-            return culInfo;
+            return new System.Globalization.CultureInfo((int)m_lf);
         }
 
         public string GetCurrentRegionString()
@@ -80,13 +77,11 @@ namespace GalvoMex.LocalizationClass
 
         private Region_Flag GetRegionFlag(int parentLCID, int currentLCID)
         {
-            Region_Flag rf;
             // Only cultures with parent LCID 9 can get a region. The current LCID is cast straight
             // to Region_Flag, so those values must equal the culture LCIDs.
             if (parentLCID == 9)
             {
-                rf = (Region_Flag)currentLCID;
-                switch (rf)
+                switch ((Region_Flag)currentLCID)
                 {
                     case Region_Flag.US:
                         return Region_Flag.US;
