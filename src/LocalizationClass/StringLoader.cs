@@ -79,7 +79,7 @@ namespace GalvoMex.LocalizationClass
         {
             // Only cultures with parent LCID 9 can get a region. The current LCID is cast straight
             // to Region_Flag, so those values must equal the culture LCIDs.
-            if (parentLCID == 9)
+            if (parentLCID == (int)Lang_Flag.ENG)
             {
                 switch ((Region_Flag)currentLCID)
                 {
