@@ -33,7 +33,7 @@ namespace GalvoMex
         /// <summary>
         /// Last Y seen while dragging, or -1 until the pointer moves after a press.
         /// </summary>
-        private int m_iLvLastItemBottom = -1;
+        private int m_iLvLastMouseY = -1;
 
         /// <summary>
         /// Image index by state: 0 disabled, 1 normal, 2 hover, 3 pressed. Both arrays must stay
@@ -1065,7 +1065,7 @@ namespace GalvoMex
             _itemDnD = ListView_Main.GetItemAt(e.X, e.Y);
             // A value of -1 tells MainMouseUp that no move has been seen since the press, so a
             // plain click does not drop the row.
-            m_iLvLastItemBottom = -1;
+            m_iLvLastMouseY = -1;
 
             if (_itemDnD != null)
             {
@@ -1093,7 +1093,7 @@ namespace GalvoMex
                 ListView_Main.Items[ListView_Main.Items.Count - 1].GetBounds(ItemBoundsPortion.Entire).Bottom - 1);
             
             // The unclamped Y is kept for MainMouseUp, which drops at this position.
-            m_iLvLastItemBottom = e.Y;
+            m_iLvLastMouseY = e.Y;
 
             ListViewItem lviTarget = ListView_Main.GetItemAt(0, target);
 
@@ -1322,7 +1322,7 @@ namespace GalvoMex
                 return;
             }
 
-            if (m_iLvLastItemBottom == -1)
+            if (m_iLvLastMouseY == -1)
             {
                 return;
             }
@@ -1337,7 +1337,7 @@ namespace GalvoMex
             // the last Y that ListView_Main_MouseMove recorded in list coordinates.
             // HandleListViewMouseUP clears _itemDnD, so a release seen by both this handler and
             // ListView_Main_MouseUp moves the row only once.
-            HandleListViewMouseUP(m_iLvLastItemBottom);
+            HandleListViewMouseUP(m_iLvLastMouseY);
         }
 
         /* ãµã¦ã³ãè¨­å®ãã§ãã¯ãã¯ã¹ãã¯ãªãã¯å¦ç */
