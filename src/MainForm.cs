@@ -227,7 +227,7 @@ namespace GalvoMex
                 b3.TabStop = false;
                 b3.BackColor = System.Drawing.SystemColors.Control;
                 b3.Font = new Font(m_stringProvider.Font, Convert.ToInt32(m_stringProvider.ListViewButtonEdit_FontSize));
-                b3.Click += new System.EventHandler(this.btnAdd_Click);
+                b3.Click += new System.EventHandler(this.btnEdit_Click);
                 this.ListView_Main.AddEmbeddedControl(b3, 2, iRow);
 
                 // âä¸ãã¿ã³
@@ -366,7 +366,7 @@ namespace GalvoMex
 
             System.Windows.Forms.ListViewItem.ListViewSubItem itemColName = new System.Windows.Forms.ListViewItem.ListViewSubItem();
             itemColName.Text = GetNameString(objTemp.strAppDefineName);
-            // The name goes in sub-item 1, which ListView_Main_ItemChecked and btnAdd_Click read
+            // The name goes in sub-item 1, which ListView_Main_ItemChecked and btnEdit_Click read
             // back.
             lvi.SubItems.Add(itemColName);
             lvi.Checked = true;
@@ -438,9 +438,9 @@ namespace GalvoMex
                 m_iCurSelItemNo = -1;
             }
 
-            m_newAppForm = new ModifyAppForm();
+            m_modifyAppForm = new ModifyAppForm();
             // The edit dialog shares this form's registry object.
-            m_newAppForm.RegistryObj = m_cregeditry;
+            m_modifyAppForm.RegistryObj = m_cregeditry;
 
             // A global mouse hook reports releases outside the list, so a drag can finish there.
             m_userActivityHook = new UserActivityHook();
@@ -540,19 +540,19 @@ namespace GalvoMex
         }
 
         /* è¨­å®ãã¿ã³ã¯ãªãã¯æ */
-        private void btnAdd_Click(object sender, System.EventArgs e)
+        private void btnEdit_Click(object sender, System.EventArgs e)
         {
             this.ReSetColor();
-            m_newAppForm.IsModifyState = true;
+            m_modifyAppForm.IsModifyState = true;
             int index = ButtonClickedIndex(sender);
 
             // StructAppInfo is a reference type, so the dialog receives the same object the list
             // holds. The object is written back after the dialog closes.
-            m_newAppForm.StAppInfo = m_vRegistryInfoList[index];
+            m_modifyAppForm.StAppInfo = m_vRegistryInfoList[index];
 
-            m_newAppForm.ShowDialog();
+            m_modifyAppForm.ShowDialog();
            
-            StructAppInfo objTemp =  m_newAppForm.StAppInfo;
+            StructAppInfo objTemp =  m_modifyAppForm.StAppInfo;
 
             m_vRegistryInfoList[index] = objTemp;
 
@@ -1394,7 +1394,7 @@ namespace GalvoMex
             {
                 // The edit dialog gets a fresh entry, so it no longer refers to one from the
                 // cleared list.
-                m_newAppForm.StAppInfo = new StructAppInfo();
+                m_modifyAppForm.StAppInfo = new StructAppInfo();
 
                 m_vRegistryInfoList.Clear();
             
@@ -1584,7 +1584,7 @@ namespace GalvoMex
         #region æ¹å¤æ¤ç¥ç¨æ§
 
         private UserActivityHook m_userActivityHook;
-        private ModifyAppForm m_newAppForm;
+        private ModifyAppForm m_modifyAppForm;
 
         #endregion
 
